@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+
+namespace FENMEBEX.Common
+{
+    /// <summary>
+    /// 脚本函数解析类
+    /// </summary>
+    public static partial class FunctionParser
+    {
+        /// <summary>
+        /// 获取每行文字URL 表达式
+        /// </summary>
+        /// <param name="funtionString"></param>
+        /// <returns></returns>
+        public static string GetValueFromScript(string funtionString)
+        {
+            // Only the first registered name found in the text is expanded; call again to expand
+            // more.
+            var func = FunctionDefines.Functions.Where(p => funtionString.Contains("${" + p.Key)).ToList();
+            if (func.Count > 0)
+                funtionString = ParseFunction(func[0].Key, funtionString);
+
+            return funtionString;
+        }
+
+        /// <summary>
+        /// 分析函数
+        /// </summary>
+        /// <param name="p"></param>
+        /// <returns></returns>
+        private static string ParseFunction(string p, string orginString)
+        {
+            // The call text runs from "${Name" to the first "}" after it, e.g. "${Add(1,2)}".
+            var paramStartIndex = orginString.IndexOf("${" + p);
+            var paramEndIndex = orginString.IndexOf("}", paramStartIndex);
+            var func = orginString.Substring(paramStartIndex, paramEndIndex - paramStartIndex + 1);
+            var funcValue = "";
+
+            if (FunctionDefines.Functions.ContainsKey(p))
+            {
+                var item = FunctionDefines.Functions[p];
+                if (!(item is AbstractScriptFunction))
+                    funcValue = "not support function.";
+                else
+                {
+                    try
+                    {
+                        string[] origine;
+                        string[] wakaparams;
+                        string first = "${";
+                        string end = "}";
+                     
+                        // This path expects a closing "${/Name}" tag after the call. Without one,
+                        // the substring length is negative, it throws, and the result is "error".
+                        if (func.Contains(first) &&
+                            (func.IndexOf(first) < func.IndexOf("(")))
+                        {
+                            var startIndex = func.IndexOf("${") + 2;
+                            var endIndex = func.IndexOf("(");
+                            var methodName = func.Substring(startIndex, endIndex - startIndex);
+                            var funct = FunctionDefines.Functions[methodName];
+                            var bodyStartIndex = orginString.IndexOf(func) + func.Length + 1;
+                            var bodyEndIndex = orginString.IndexOf(first + "/" + funct.Name + end);
+
+                            var body = orginString.Substring(bodyStartIndex, bodyEndIndex - bodyStartIndex);
+                            string newFunc = func + each(body, funct.Name) + first + "/" + funct.Name + end;
+                            func = newFunc;
+
+                            // Arguments are the text between the first "(" and the first ")",
+                            // split at commas with no trimming: "${Add(1,2)}" gives {"1","2"}.
+                            origine = func.Substring(func.IndexOf("(") + 1, func.IndexOf(")") - func.IndexOf("(") - 1).Split((char)0x2C);
+
+                            // When DynamicParams refuses, the whole text is returned unchanged.
+                            if (!funct.DynamicParams(orginString, origine, out wakaparams))
+                                return orginString;
+
+                            funcValue = funct.Execute(wakaparams);
+                        }
+                        else
+                        {
+                            origine = func.Substring(func.IndexOf("(") + 1, func.IndexOf(")") - func.IndexOf("(") - 1).Split((char)0x2C);
+
+                            if (!item.DynamicParams(orginString, origine, out wakaparams))
+                                return orginString;
+
+                            funcValue = item.Execute(wakaparams);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        funcValue = "error";
+                    }
+                }
+            }
+            // Every occurrence of the same call text is replaced: "x${Add(1,2)}y" gives "x3y".
+            return orginString.Replace(func, funcValue);
+        }
+    }
+}
