@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using BlueriverApi;
+using static PELVEVEX.BlueriverApi;
 
 namespace PELVEVEX
 {
@@ -747,6 +747,16 @@ namespace PELVEVEX
         {
             get { return m_result; }
             set { m_result = value; }
+        }
+
+        /// <summary>
+        /// The string form exists for JSON binding; it sets StatusCasted. Text outside StatusEnum
+        /// raises ArgumentException rather than passing for a success.
+        /// </summary>
+        public string Status
+        {
+            get { return StatusCasted.ToString(); }
+            set { StatusCasted = (StatusEnum)Enum.Parse(typeof(StatusEnum), value); }
         }
 
         /// <summary>

@@ -54,6 +54,12 @@ namespace PELVEVEX
                             case BlueriverJsonNode.TypeEnum.HDMI_ENCODER:
                                 node = j.ConvertToType<BlueriverJsonHdmiEncoderNode>(dict);
                                 break;
+                            case BlueriverJsonNode.TypeEnum.NETWORK_INTERFACE:
+                                node = j.ConvertToType<BlueriverJsonNetworkInterfaceNode>(dict);
+                                break;
+                            case BlueriverJsonNode.TypeEnum.FRAME_BUFFER:
+                                node = j.ConvertToType<BlueriverJsonFramebufferNode>(dict);
+                                break;
                             default:
                                 node = j.ConvertToType<BlueriverJsonNode>(dict);
                                 break;

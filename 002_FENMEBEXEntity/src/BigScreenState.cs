@@ -106,7 +106,7 @@ namespace FENMEBEX.Entity
                     {
                         foreach (WinRect rr in item.RectList)
                         {
-                            if (rr.WindowId == winId)
+                            if (rr.WinID == winId)
                             {
                                 item.RectList.Remove(rr);
                                 break;
@@ -134,7 +134,7 @@ namespace FENMEBEX.Entity
                     }
                     foreach (FENMEBEX.Entity.SLang.Signal ss in item.SignalList)
                     {
-                        if (ss.URL == url)
+                        if (ss.url == url)
                         {
                             item.SignalList.Remove(ss);
                             break;
@@ -156,7 +156,7 @@ namespace FENMEBEX.Entity
                 {
                     foreach (WinRect rr in item.RectList)
                     {
-                        if (rr.WindowId == winId)
+                        if (rr.WinID == winId)
                         {
                             return rr;                            
                         }
@@ -180,7 +180,7 @@ namespace FENMEBEX.Entity
                     {
                         foreach (FENMEBEX.Entity.SLang.Signal ss in item.SignalList)
                         {
-                            if (ss.URL == url)
+                            if (ss.url == url)
                             {
                                 return ss;
                             }
@@ -244,7 +244,7 @@ namespace FENMEBEX.Entity
             }
             foreach (var item in rectList)
             {
-                if (item.WindowId == winId)
+                if (item.WinID == winId)
                 {
                     return item;
                 }

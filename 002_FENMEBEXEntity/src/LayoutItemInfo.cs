@@ -53,6 +53,7 @@ namespace FENMEBEX.Entity
         /// <param name="value">改变的属性</param>
         public void OnPropertyChanged(string value)
         {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(value));
         }
 
         /// <summary>

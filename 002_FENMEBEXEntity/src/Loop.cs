@@ -67,6 +67,7 @@ namespace FENMEBEX.Entity
         /// <param name="value">改变属性名</param>
         public void OnPropertyChanged(string value)
         {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(value));
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace FENMEBEX.Entity
 		/// <summary>
 		/// A new or deserialised wall without a state starts as Stop.
 		/// </summary>
-		private BigScreenState state = BigScreenState.Stop;
+		private emun.BigScreenState state = emun.BigScreenState.Stop;
 
 		private string fixAudioEncoder;
 
@@ -294,7 +294,7 @@ namespace FENMEBEX.Entity
 			}
 		}
 
-		public BigScreenState State
+		public emun.BigScreenState State
 		{
 			get
 			{

@@ -96,6 +96,11 @@ namespace FENMEBEX.Entity
         /// <param name="d">设备</param>    
         public Source(EnityDevice d)
         {
+            Id = d.Id;
+            Code = d.Code;
+            Name = d.Name;
+            ip = d.IP;
+            port = d.Port;
         }
 
         /// <summary>

@@ -331,6 +331,13 @@ namespace FENMEBEX.Common
 	public partial class MutableData : Data
 	{
 		/// <summary>
+		/// Starts empty; the Append and Insert methods grow it.
+		/// </summary>
+		public MutableData() : base(new byte[0])
+		{
+		}
+
+		/// <summary>
 		/// Every resize swaps in a new array, so any array obtained earlier from ByteArray no
 		/// longer follows later changes.
 		/// </summary>

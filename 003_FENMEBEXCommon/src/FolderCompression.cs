@@ -47,14 +47,15 @@ namespace FENMEBEX.Common
         public static bool ZipCompress(string strFile, ICSharpCode.SharpZipLib.Zip.ZipOutputStream outstream, string staticFile)
         {
             var files = Directory.GetFiles(strFile);
+            string sep = Path.DirectorySeparatorChar.ToString();
             foreach (string filename in files)
             {
                 if (!File.Exists(filename))
                     continue;
 
-                // Only top-level files whose path contains one of these backslash fragments are
-                // added.
-                if (!filename.Contains("\\FENMEBEX\\") && !filename.Contains("\\Limited\\") && !filename.Contains("\\cfg\\0.txt"))
+                // Only top-level files whose path contains one of these fragments, built with the
+                // platform's directory separator, are added.
+                if (!filename.Contains(sep + "FENMEBEX" + sep) && !filename.Contains(sep + "Limited" + sep) && !filename.Contains(sep + "cfg" + sep + "0.txt"))
                     continue;
 
                 var file = new FileInfo(filename);
@@ -69,7 +70,7 @@ namespace FENMEBEX.Common
                     // The whole file is held in memory before it is written to the archive.
                     byte[] buffer = new byte[fs.Length];
                     fs.Read(buffer, 0, buffer.Length);
-                    string tempfile = filename.Substring(staticFile.LastIndexOf("\\") + 1);
+                    string tempfile = filename.Substring(staticFile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(tempfile);
 
                     entry.DateTime = DateTime.Now;

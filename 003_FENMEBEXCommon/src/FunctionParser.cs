@@ -60,7 +60,7 @@ namespace FENMEBEX.Common
                             var endIndex = func.IndexOf("(");
                             var methodName = func.Substring(startIndex, endIndex - startIndex);
                             var funct = FunctionDefines.Functions[methodName];
-                            var bodyStartIndex = orginString.IndexOf(func) + func.Length + 1;
+                            var bodyStartIndex = orginString.IndexOf(func) + func.Length;
                             var bodyEndIndex = orginString.IndexOf(first + "/" + funct.Name + end);
 
                             var body = orginString.Substring(bodyStartIndex, bodyEndIndex - bodyStartIndex);
@@ -93,8 +93,18 @@ namespace FENMEBEX.Common
                     }
                 }
             }
-            // Every occurrence of the same call text is replaced: "x${Add(1,2)}y" gives "x3y".
+            // Every occurrence of the same call text is replaced: "x${Add(1,2)}${/Add}y" gives
+            // "x3y", and "x${Add(1,2)}y", without its closing tag, gives "xerrory".
             return orginString.Replace(func, funcValue);
+        }
+
+        /// <summary>
+        /// The body of a block call "${Name(args)}body${/Name}", as it stands, so that the whole
+        /// block is replaced by the function's value.
+        /// </summary>
+        private static string each(string body, string name)
+        {
+            return body;
         }
     }
 }

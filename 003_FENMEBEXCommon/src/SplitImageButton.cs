@@ -35,10 +35,11 @@ namespace FENMEBEX.Common
         {
             get
             {
-                return null;
+                return (ImageSource)GetValue(SourceProperty);
             }
             set
             {
+                SetValue(SourceProperty, value);
             }
         }
     }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Threading.Tasks;
 using Tftp.Net;
 
@@ -18,9 +20,21 @@ namespace FENMEBEX.Common
         /// <param name="resultCallBack">成功或失败回调处理</param>
         public static async Task<bool> TftpSend(string ip, string filePath, Action<long, long> progressCallback, Action<bool> resultCallBack, string saveName = "bg", int port = 69)
         {
-            // Port 69 is the standard TFTP port. The awaited result is returned to the caller,
-            // separately from what is passed to the result callback.
-            return await Task.Run(() => true);
+            // Port 69 is the standard TFTP port. A file that cannot be opened fails the send.
+            Stream data;
+            try
+            {
+                data = File.OpenRead(filePath);
+            }
+            catch (Exception)
+            {
+                resultCallBack?.Invoke(false);
+                return false;
+            }
+            using (data)
+            {
+                return await Send(ip, data, progressCallback, resultCallBack, saveName, port);
+            }
         }
 
         /// <summary>
@@ -34,7 +48,27 @@ namespace FENMEBEX.Common
         {
             // The byte array overload takes the same saveName and port defaults as the file path
             // overload, so both behave the same for callers.
-            return await Task.Run(() => true);
+            using (var data = new MemoryStream(buf))
+            {
+                return await Send(ip, data, progressCallback, resultCallBack, saveName, port);
+            }
+        }
+
+        /// <summary>
+        /// Writes the stream to the TFTP server under saveName, reporting (sent, total) bytes as
+        /// the server acknowledges them; the result goes to the callback and is returned.
+        /// </summary>
+        private static async Task<bool> Send(string ip, Stream data, Action<long, long> progressCallback, Action<bool> resultCallBack, string saveName, int port)
+        {
+            var finished = new TaskCompletionSource<bool>();
+            var transfer = new TftpClient(IPAddress.Parse(ip), port).Upload(saveName);
+            transfer.OnProgress += (t, progress) => progressCallback?.Invoke(progress.TransferredBytes, progress.TotalBytes);
+            transfer.OnFinished += t => finished.TrySetResult(true);
+            transfer.OnError += (t, error) => finished.TrySetResult(false);
+            transfer.Start(data);
+            bool result = await finished.Task;
+            resultCallBack?.Invoke(result);
+            return result;
         }
     }
 }

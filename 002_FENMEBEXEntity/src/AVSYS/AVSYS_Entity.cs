@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace FENMEBEX.Entity.AVSYS
 {
@@ -136,14 +137,20 @@ namespace FENMEBEX.Entity.AVSYS
         {
             return true;
         }
+        /// <summary>
+        /// Builds a T from the JSON value; a JSON null gives null.
+        /// </summary>
         public override object ReadJson(Newtonsoft.Json.JsonReader reader, Type objectType, object existingValue, Newtonsoft.Json.JsonSerializer serializer)
         {
-            return null;
+            return JToken.Load(reader).ToObject<T>();
         }
 
+        /// <summary>
+        /// Writes the value as T's JSON, under T's own JsonProperty names.
+        /// </summary>
         public override void WriteJson(Newtonsoft.Json.JsonWriter writer, object value, Newtonsoft.Json.JsonSerializer serializer)
         {
-
+            JToken.FromObject((T)value).WriteTo(writer);
         }
     }
 

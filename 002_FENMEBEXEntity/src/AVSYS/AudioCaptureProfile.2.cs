@@ -4,12 +4,8 @@ namespace FENMEBEX.Entity.AVSYS
     /// One audio capture or output setting; the same shape is reused for both directions, so a
     /// field added here appears in both lists.
     /// </summary>
-    public class AudioCaptureProfile
+    public partial class AudioCaptureProfile
     {
-        /// <summary>
-        /// Token
-        /// </summary>
-        public string token { get; set; }
         /// <summary>
         /// 声音
         /// </summary>

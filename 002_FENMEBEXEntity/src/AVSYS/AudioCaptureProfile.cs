@@ -3,7 +3,7 @@ namespace FENMEBEX.Entity.AVSYS
     /// <summary>
     /// Audio input settings for one capture channel.
     /// </summary>
-    public class AudioCaptureProfile
+    public partial class AudioCaptureProfile
     {
         /// <summary>
         /// This token must equal the matching video capture token, and nothing checks that the two

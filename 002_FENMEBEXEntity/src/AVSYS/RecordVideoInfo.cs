@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace FENMEBEX.Entity.AVSYS
@@ -136,6 +137,25 @@ namespace FENMEBEX.Entity.AVSYS
                 OnPropertyChanged("taskName");
             }
         }
+        /// <summary>
+        /// A byte count as text in 1024-based units with at most two decimals: "512" gives "512B",
+        /// "1536" gives "1.5KB", "1048576" gives "1MB"; null or empty gives "".
+        /// </summary>
+        static String GetUnit1024(String size)
+        {
+            if (String.IsNullOrEmpty(size))
+                return "";
+            String[] units = { "B", "KB", "MB", "GB", "TB" };
+            double value = double.Parse(size, CultureInfo.InvariantCulture);
+            int unit = 0;
+            while (value >= 1024 && unit < units.Length - 1)
+            {
+                value /= 1024;
+                unit++;
+            }
+            return value.ToString("0.##", CultureInfo.InvariantCulture) + units[unit];
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
         void OnPropertyChanged(String value)
         {

@@ -499,23 +499,27 @@ namespace FENMEBEX.Entity.AVSYS
             }
         }
         /// <summary>
-        /// Returns a new WallWindow with every field at its default (zeros and a null Signal);
-        /// nothing is read from the ScreenWindow argument.
+        /// Copies what the two classes share: position and size. Layer, location index and signal
+        /// stay at their defaults (zeros and a null Signal).
         /// </summary>
         public static WallWindow ParseWindow(ScreenWindow win)
         {
             WallWindow wwin = new WallWindow();
+            wwin.X = win.X;
+            wwin.Y = win.Y;
+            wwin.Width = win.Width;
+            wwin.Height = win.Height;
             return wwin;
         }
 
         /// <summary>
-        /// Converts only position: ID is always set to 0 and only X and Y are copied, so width,
+        /// Converts only position: Id is always "0" and only X and Y are copied, so width,
         /// height, layer, location index and signal are not carried into the ScreenWindow.
         /// </summary>
         public static ScreenWindow ParseWindow(WallWindow win)
         {
             ScreenWindow swin = new ScreenWindow();
-            swin.ID = 0;
+            swin.Id = "0";
 
             swin.X = win.X;
             swin.Y = win.Y;

@@ -145,12 +145,12 @@ namespace FENMEBEX.Entity.SLang
         }
 
         /// <summary>
-        /// This overload ignores its argument, so Type, Function and Params all stay null; Params
-        /// is then left out of the JSON, but Type and Function are still written as null.
+        /// Sets Function and starts Params empty; Type stays null and is written as null.
         /// </summary>
         public SLangMsg(String function)
         {
-
+            this.Function = function;
+            this.Params = new Dictionary<string, object>();
         }
         /// <summary>
         /// Parameterless constructor lets Newtonsoft.Json create instances while deserializing;

@@ -12,10 +12,20 @@ public static class EnumExtensions
 	/// </summary>
 	public static ConcurrentDictionary<string, string> dicBinderData;
 
+	/// <summary>
+	/// The Name of the AttachBinderDataAttribute on this enum member, or null where it has none.
+	/// Each answer is kept under the enum's type and member name and read from there next time.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static string GetAttachBinderData(this Enum data)
 	{
-		return null;
+		Type type = data.GetType();
+		return dicBinderData.GetOrAdd(type.FullName + "." + data, key =>
+		{
+			var field = type.GetField(data.ToString());
+			var attribute = field == null ? null : (AttachBinderDataAttribute)Attribute.GetCustomAttribute(field, typeof(AttachBinderDataAttribute));
+			return attribute?.Name;
+		});
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
