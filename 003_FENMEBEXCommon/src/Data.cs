@@ -244,7 +244,7 @@ namespace FENMEBEX.Common
 					bool matchFound = false;
 					// You'd hope the term would appear next - or at least somewhere in 
 					// the next few characters of the buffer
-					for (int k = 1; k < term.Length * 2; ++k)
+					for (int k = 0; k < term.Length * 2; ++k)
 					{
 						// Check the bounds
 						if (i + j + k >= buffer.Length) break;
