@@ -38,7 +38,7 @@ namespace FENMEBEX.Tests
             }
         }
 
-        private static int FreeUdpPort()
+        public static int FreeUdpPort()
         {
             using (var socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
                 return ((IPEndPoint)socket.Client.LocalEndPoint).Port;
@@ -106,10 +106,7 @@ namespace FENMEBEX.Tests
             // The server answers a write into a folder it does not have with an error packet.
             Assert.False(TftpHelper.TftpSend("127.0.0.1", Bytes(10), Progress, results.Add, "no-such-folder/x.bin", server.Port).Result);
 
-            int closedPort;
-            using (var socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-                closedPort = ((IPEndPoint)socket.Client.LocalEndPoint).Port;
-            Assert.False(TftpHelper.TftpSend("127.0.0.1", Bytes(10), Progress, results.Add, "bg", closedPort).Result);
+            Assert.False(TftpHelper.TftpSend("127.0.0.1", Bytes(10), Progress, results.Add, "bg", TftpServerFixture.FreeUdpPort()).Result);
             Assert.False(TftpHelper.TftpSend("127.0.0.1", "/no/such/file", Progress, results.Add, "bg", server.Port).Result);
             Assert.Empty(progress);
             Assert.Equal(new[] { false, false, false }, results);
