@@ -578,7 +578,7 @@ namespace PELVEVEX
             private IPClass m_ip;
 
             public string Hostname { get { return m_hostname; } set { m_hostname = value; } }
-            public IPClass Ip { get { return m_ip; } set { m_ip = value; } }
+            public IPClass Ip { get { return m_ip; } set { m_ip = value; m_ip.PathParent = this; } }
 
             /// <summary>
             /// Derives from JsonDeviceBase so it gets its own "ip" path segment beneath the network

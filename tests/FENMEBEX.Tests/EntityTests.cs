@@ -176,6 +176,7 @@ namespace FENMEBEX.Tests
         [InlineData("0", "0B")]
         [InlineData("1023", "1023B")]
         [InlineData("1024", "1KB")]
+        [InlineData("1048575", "1MB")]
         [InlineData("1234567", "1.18MB")]
         [InlineData("1073741824", "1GB")]
         [InlineData("2251799813685248", "2048TB")]

@@ -134,7 +134,10 @@ namespace FENMEBEX.Tests
             Assert.Equal("status", decoder.Status.PathComponent);
             Assert.Equal("nodes[HDMI_DECODER:0]", decoder.PathComponent);
             Assert.Equal("1.4", device.GetHdmiEncoderNode(0).Status.Hdcp_version);
-            Assert.Null(device.GetNetworkInterfaceNode(0).configuration.Ip.address_casted);
+            var network = device.GetNetworkInterfaceNode(0);
+            Assert.Null(network.configuration.Ip.address_casted);
+            Assert.Same(network.configuration, network.configuration.Ip.PathParent);
+            Assert.Same(network, network.configuration.PathParent);
             Assert.Null(new Class_Device_Pelvevex(device).IPAddress);
             Assert.Null(device.GetHdmiDecoderNode(3));
         }

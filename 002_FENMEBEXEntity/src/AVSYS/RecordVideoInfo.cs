@@ -148,7 +148,7 @@ namespace FENMEBEX.Entity.AVSYS
             String[] units = { "B", "KB", "MB", "GB", "TB" };
             double value = double.Parse(size, CultureInfo.InvariantCulture);
             int unit = 0;
-            while (value >= 1024 && unit < units.Length - 1)
+            while (Math.Round(value, 2, MidpointRounding.AwayFromZero) >= 1024 && unit < units.Length - 1)
             {
                 value /= 1024;
                 unit++;
