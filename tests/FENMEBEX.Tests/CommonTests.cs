@@ -176,12 +176,15 @@ namespace FENMEBEX.Tests
         }
 
         [Fact]
-        public void MachineFingerprintFallsBackWithoutWmi()
+        public void MachineFingerprintComesFromThisMachine()
         {
             var v1 = ComputerInfo.GetComputerAllsV1();
             Assert.Single(v1);
             Assert.Matches("^[0-9a-f]{32}$", v1[0]);
-            Assert.Equal(v1[0], ComputerInfo.GetComputerInfo());
+            // The MD5 of an empty string: what is left when no hardware lookup answers.
+            Assert.NotEqual("d41d8cd98f00b204e9800998ecf8427e", v1[0]);
+            Assert.Equal(v1, ComputerInfo.GetComputerAllsV1());
+            Assert.Equal(ComputerInfo.GetComputerInfo(), ComputerInfo.GetComputerInfo());
             Assert.Equal(v1[0], ComputerInfo.GetComputerAllV2V1().Last());
         }
 
