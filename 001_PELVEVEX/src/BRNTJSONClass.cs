@@ -597,18 +597,18 @@ namespace PELVEVEX
                 public string address
                 {
                     get { return address_casted.ToString(); }
-                    set { if (IPAddress.TryParse(value, out address_casted)) { address_casted = IPAddress.Parse(value); } }
+                    set { IPAddress parsed; if (IPAddress.TryParse(value, out parsed)) { address_casted = parsed; } }
                 }
                 public string Mode { get { return m_mode; } set { m_mode = value; } }
                 public string mask
                 {
                     get { return mask_casted.ToString(); }
-                    set { if (IPAddress.TryParse(value, out mask_casted)) { mask_casted = IPAddress.Parse(value); } }
+                    set { IPAddress parsed; if (IPAddress.TryParse(value, out parsed)) { mask_casted = parsed; } }
                 }
                 public string gateway
                 {
                     get { return gateway_casted.ToString(); }
-                    set { if (IPAddress.TryParse(value, out gateway_casted)) { gateway_casted = IPAddress.Parse(value); } }
+                    set { IPAddress parsed; if (IPAddress.TryParse(value, out parsed)) { gateway_casted = parsed; } }
                 }
 
                 override public string PathComponent

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Web.Script.Serialization;
+using System.Windows.Forms;
 
 
 namespace PELVEVEX
@@ -589,9 +590,9 @@ namespace PELVEVEX
         {
             String cmd = "mode ";
             cmd += mode;
-            // Address, mask and gateway are appended for every mode other than exactly "MANUAL";
-            // the comparison is case-sensitive.
-            if (mode != "MANUAL")
+            // Address, mask and gateway are appended only for exactly "MANUAL"; the comparison is
+            // case-sensitive.
+            if (mode == "MANUAL")
             {
                 cmd += " address " + ip + " mask " + mask + " gateway "
                        + gateway;
@@ -892,22 +893,22 @@ namespace PELVEVEX
             /// Calls the API and discards the return value.
             /// </summary>
             /// <remarks>
-            /// Exceptions are caught and discarded.
+            /// Exceptions are caught and their message is shown in a message box.
             /// Calls are not reattempted if an exception occurs.
             /// </remarks>
             public void CallApiMsgBoxOnError()
             {
-                // Both catch blocks discard the exception, so no error is shown despite the method
-                // name.
                 try
                 {
                     CallApi();
                 }
-                catch (BlueriverException)
+                catch (BlueriverException ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
 

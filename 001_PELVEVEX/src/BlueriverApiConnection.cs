@@ -42,6 +42,7 @@ namespace PELVEVEX
         /// <exception cref="Exception">Any failure to connect</exception>
         public void Open(IPAddress address, int port)
         {
+            Close();
             try
             {
                 // Five second send and receive timeouts bound how long one command can block.
@@ -118,15 +119,19 @@ namespace PELVEVEX
             try
             {
                 string newData;
-                // Any read failure, including a timeout, yields an empty string instead of an
-                // exception; at end of stream ReadLine gives null.
+                // Any read failure, including a timeout, raises BlueriverIOErrorException, and so
+                // does the end of stream, where ReadLine gives null.
                 newData = telnet_stream_r.ReadLine();
                 Console.WriteLine(newData);
                 theLine = newData;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                theLine = "";
+                throw new BlueriverIOErrorException("Telnet read failed", ex);
+            }
+            if (theLine == null)
+            {
+                throw new BlueriverIOErrorException("Connection closed by API server");
             }
 
             return theLine;

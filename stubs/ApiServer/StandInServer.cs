@@ -100,7 +100,7 @@ namespace ApiServer
                     {
                         { "hostname", id },
                         { "ip", new Dictionary<string, object>
-                            { { "mode", "STATIC" }, { "address", address }, { "mask", "255.255.255.0" }, { "gateway", "192.0.2.1" } } }
+                            { { "mode", "MANUAL" }, { "address", address }, { "mask", "255.255.255.0" }, { "gateway", "192.0.2.1" } } }
                     } },
                 { "status", new Dictionary<string, object> { { "mac_address", "02:00:00:00:00:" + address.Substring(address.Length - 2) } } }
             };

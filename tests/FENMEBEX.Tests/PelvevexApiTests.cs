@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using System.IO;
 using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using ApiServer;
 using PELVEVEX;
 using Xunit;
@@ -72,6 +75,34 @@ namespace FENMEBEX.Tests
             unused.Stop();
             Assert.Throws<Exception>(() => client.Open(IPAddress.Loopback, closedPort));
             Assert.False(client.Connected);
+        }
+
+        [Fact]
+        public void LostReplyRaisesIOError()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var lost = new BlueriverApiClient();
+            // The peer reads the command, then either hangs up or stays silent past the five
+            // second read timeout until the client closes.
+            foreach (bool silent in new[] { false, true })
+            {
+                var peer = Task.Run(() =>
+                {
+                    using (var socket = listener.AcceptTcpClient())
+                    {
+                        var reader = new StreamReader(socket.GetStream());
+                        reader.ReadLine();
+                        if (silent)
+                            reader.ReadLine();
+                    }
+                });
+                lost.Open(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                Assert.Throws<BlueriverIOErrorException>(() => lost.GetList("all").CallApi());
+                lost.Close();
+                peer.Wait();
+            }
+            listener.Stop();
         }
 
         [Fact]
@@ -151,7 +182,7 @@ namespace FENMEBEX.Tests
             Assert.Equal("Stage", settings["configuration.device_name"]);
             Assert.Equal("Hall A", settings["configuration.location"]);
 
-            AllSucceed(client.SetIpMode("tx2", "STATIC", "192.0.2.50", "255.255.255.0", "192.0.2.1"),
+            AllSucceed(client.SetIpMode("tx2", "MANUAL", "192.0.2.50", "255.255.255.0", "192.0.2.1"),
                        client.SetEdid("tx2", "00FFFFFFFFFFFF00"), client.SendRs232("tx2", "PWR ON"),
                        client.SendInfrared("tx2", "0000 006D"), client.Reboot("tx2"), client.Update("tx2", "fw.bin"),
                        client.TestMemory("tx2"), client.ListFirmware(), client.ModeSplitHdmiAudio(true),

@@ -59,11 +59,11 @@ namespace FENMEBEX.Tests
         }
 
         [Fact]
-        public void SetIpModeAddsAddressesUnlessManual()
+        public void SetIpModeAddsAddressesOnlyForManual()
         {
-            Assert.Equal("set d ip mode MANUAL", client.SetIpMode("d", "MANUAL", "1.1.1.1", "m", "g").ToString());
-            Assert.Equal("set d ip mode DHCP address a mask m gateway g", client.SetIpMode("d", "DHCP", "a", "m", "g").ToString());
-            Assert.Equal("set d ip mode manual address a mask m gateway g", client.SetIpMode("d", "manual", "a", "m", "g").ToString());
+            Assert.Equal("set d ip mode MANUAL address 1.1.1.1 mask m gateway g", client.SetIpMode("d", "MANUAL", "1.1.1.1", "m", "g").ToString());
+            Assert.Equal("set d ip mode DHCP", client.SetIpMode("d", "DHCP", "", "", "").ToString());
+            Assert.Equal("set d ip mode manual", client.SetIpMode("d", "manual", "a", "m", "g").ToString());
         }
 
         [Fact]
@@ -139,6 +139,12 @@ namespace FENMEBEX.Tests
             Assert.Same(network.configuration, network.configuration.Ip.PathParent);
             Assert.Same(network, network.configuration.PathParent);
             Assert.Null(new Class_Device_Pelvevex(device).IPAddress);
+            var ip = network.configuration.Ip;
+            ip.address = "192.0.2.5";
+            ip.gateway = "192.0.2.1";
+            ip.address = "";
+            ip.gateway = "";
+            Assert.Equal(new[] { "192.0.2.5", "192.0.2.1" }, new[] { ip.address, ip.gateway });
             Assert.Null(device.GetHdmiDecoderNode(3));
         }
 
