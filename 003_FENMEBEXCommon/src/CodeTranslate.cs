@@ -20,10 +20,11 @@ namespace FENMEBEX.Common
 		public static byte[] strToHexByte(string hexString)
 		{
 		   // Spaces are removed, so "0A 1B" and "0A1B" both give {0x0A, 0x1B}; each pair of hex
-		   // digits becomes one byte.
+		   // digits becomes one byte, and a last lone digit a byte of its own: "0A1" gives
+		   // {0x0A, 0x01}.
 		   hexString = hexString.Replace(" ", "");
 		   if ((hexString.Length % 2) != 0)
-		    hexString += " ";
+		    hexString = hexString.Insert(hexString.Length - 1, "0");
 		   byte[] returnBytes = new byte[hexString.Length / 2];
 		   for (int i = 0; i < returnBytes.Length; i++)
 		    returnBytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);

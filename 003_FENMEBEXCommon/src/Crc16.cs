@@ -134,16 +134,17 @@ namespace FENMEBEX.Common
 		/**<summary> 得到 XModem CRC16 结果byte[2] </summary>*/
 		public static byte[] GetXmodemCRC16(byte[] data)
 		{
-			// Starts from zero, so empty data gives a zero CRC. Each step masks to 8 or 16 bits,
-			// so the shifts cannot carry into higher bits.
+			// Polynomial 0x1021, most significant bit first, starting from zero, so empty data
+			// gives a zero CRC. Each step masks to 8 or 16 bits, so the shifts cannot carry into
+			// higher bits.
 			ushort ret = 0x0;
 			int count = data.Length;  //校验的总字节数
 			int pos = 0x0;
 			while (count-- > 0) 
 			{
-				int L = (ret ^ (data[pos])) & 0xFF;
-				int H = (L ^ (L << 4)) & 0xFF;
-				ret = (ushort)(((ret >> 8) ^ (H << 8) ^ (H << 3) ^ (H >> 4)) & 0xFFFF);
+				int L = ((ret >> 8) ^ (data[pos])) & 0xFF;
+				int H = (L ^ (L >> 4)) & 0xFF;
+				ret = (ushort)(((ret << 8) ^ (H << 12) ^ (H << 5) ^ H) & 0xFFFF);
 				pos++;
 			}
 			return new byte[] { ret.To_b_m1(), ret.To_b_m2() };

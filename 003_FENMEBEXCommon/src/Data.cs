@@ -84,14 +84,14 @@ namespace FENMEBEX.Common
 		}
 		/// <summary>
 		/// Any error yields an empty Data, so a missing file cannot be told apart from an empty
-		/// one.
+		/// one. The file is opened for reading only and may be open elsewhere.
 		/// </summary>
 		public static Data ReadFile(string filePath)
 		{
 			try
 			{
 
-				System.IO.FileStream stream = System.IO.File.Open(filePath, System.IO.FileMode.Open);
+				System.IO.FileStream stream = System.IO.File.Open(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 
 				long size = stream.Length;
 				byte[] buffer = new byte[size];
@@ -312,13 +312,14 @@ namespace FENMEBEX.Common
 			{
 				e = null;
 
-				System.IO.FileStream stream = System.IO.File.Open(filepath, System.IO.FileMode.OpenOrCreate);
-
-				// OpenOrCreate keeps an existing file's bytes, so truncating here stops old bytes
-				// from remaining past the new end.
-				stream.SetLength(buffer.Length);
-				stream.Write(buffer, 0, buffer.Length);
-				stream.Close();
+				using (System.IO.FileStream stream = System.IO.File.Open(filepath, System.IO.FileMode.OpenOrCreate))
+				{
+					// OpenOrCreate keeps an existing file's bytes, so truncating here stops old
+					// bytes from remaining past the new end.
+					stream.SetLength(buffer.Length);
+					stream.Write(buffer, 0, buffer.Length);
+					stream.Close();
+				}
 			}
 			catch (Exception ex)
 			{

@@ -51,9 +51,9 @@ namespace FENMEBEX.Common
                         string first = "${";
                         string end = "}";
                      
-                        // This path expects a closing "${/Name}" tag after the call. Without one,
-                        // the substring length is negative, it throws, and the result is "error".
-                        if (func.Contains(first) &&
+                        // A call with a closing "${/Name}" tag takes its body with it; a call
+                        // without one is expanded alone.
+                        if (orginString.Contains(first + "/" + p + end) &&
                             (func.IndexOf(first) < func.IndexOf("(")))
                         {
                             var startIndex = func.IndexOf("${") + 2;
@@ -93,8 +93,8 @@ namespace FENMEBEX.Common
                     }
                 }
             }
-            // Every occurrence of the same call text is replaced: "x${Add(1,2)}${/Add}y" gives
-            // "x3y", and "x${Add(1,2)}y", without its closing tag, gives "xerrory".
+            // Every occurrence of the same call text is replaced: "x${Add(1,2)}${/Add}y" and
+            // "x${Add(1,2)}y" both give "x3y".
             return orginString.Replace(func, funcValue);
         }
 

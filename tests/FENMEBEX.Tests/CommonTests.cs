@@ -31,6 +31,12 @@ namespace FENMEBEX.Tests
             buffer.AppendData(new Data(new byte[] { 9, 3, 4 }), 1, 5);
             buffer.InsertData(1, new byte[] { 7 });
             Assert.Equal(new byte[] { 1, 7, 2, 3, 4 }, buffer.ByteArray);
+
+            string file = Path.GetTempFileName();
+            Assert.True(buffer.WriteToFile(file));
+            using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                Assert.Equal(buffer.ByteArray, Data.ReadFile(file).ByteArray);
+            File.Delete(file);
         }
 
         [Fact]
@@ -101,7 +107,7 @@ namespace FENMEBEX.Tests
             Assert.Equal("37 4b", Crc16.CalculateCrc16(BitConverter.ToString(Encoding.ASCII.GetBytes("123456789??")).Replace("-", "")));
             Assert.Equal("01 b0", Crc16.CalculateCrc16("00 00 00 00"));
             Assert.Equal("980b", Crc16.GetIBMCRC16(new byte[] { 1, 6, 0, 1, 0, 3, 0, 0 }));
-            Assert.Equal(new byte[] { 0x21, 0x89 }, Crc16.GetXmodemCRC16(Encoding.ASCII.GetBytes("123456789")));
+            Assert.Equal(new byte[] { 0x31, 0xC3 }, Crc16.GetXmodemCRC16(Encoding.ASCII.GetBytes("123456789")));
             Assert.Equal(new byte[] { 0, 0 }, Crc16.GetXmodemCRC16(new byte[0]));
         }
 
@@ -147,6 +153,7 @@ namespace FENMEBEX.Tests
         public void ScriptFunctionBlocks()
         {
             Assert.Equal("x3y", FunctionParser.GetValueFromScript("x${Add(1,2)}${/Add}y"));
+            Assert.Equal("x3y", FunctionParser.GetValueFromScript("x${Add(1,2)}y"));
             Assert.Equal("a3.5c", FunctionParser.GetValueFromScript("a${Sub(5,1.5)} b${/Sub}c"));
             Assert.Equal("[3.50][3.50]", FunctionParser.GetValueFromScript("[${Add(1.50,2)}${/Add}][${Add(1.50,2)}${/Add}]"));
         }
@@ -168,7 +175,6 @@ namespace FENMEBEX.Tests
         [Fact]
         public void ScriptParserErrorPaths()
         {
-            Assert.Equal("xerrory", FunctionParser.GetValueFromScript("x${Add(1,2)}y"));
             Assert.Equal("xerrory", FunctionParser.GetValueFromScript("x${Add(1)}${/Add}y"));
             Assert.Equal("xerrory", FunctionParser.GetValueFromScript("x${Sub(a,b)}${/Sub}y"));
             Assert.Equal("no ${Mul(2,3)}${/Mul} here", FunctionParser.GetValueFromScript("no ${Mul(2,3)}${/Mul} here"));
