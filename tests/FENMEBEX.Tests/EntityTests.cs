@@ -118,6 +118,7 @@ namespace FENMEBEX.Tests
             Assert.False(JsonConvert.DeserializeObject<SystemBasicConfig>("{\"locked\":false}").locked);
 
             Assert.DoesNotContain("transmit", JsonConvert.SerializeObject(new Signal { url = "u" }));
+            Assert.Equal(Signal.PROTOCOL_RTSP, JsonConvert.DeserializeObject<Signal>("{\"url\":\"u\"}").protocol);
             Assert.DoesNotContain("Params", JsonConvert.SerializeObject(new SLangMsg()));
             Assert.Equal("{\"method\":\"login\"}", JsonConvert.SerializeObject(new RequestEntity { Method = "login" }));
             Assert.Contains("\"params\":null", JsonConvert.SerializeObject(new RequestTran { method = "login" }));

@@ -76,14 +76,14 @@ namespace FENMEBEX.Entity.AVSYS
         {
             get
             {
-                // Any protocol not matched below, including "sipv6", yields an empty string rather
-                // than an error.
+                // Any protocol not matched below yields an empty string rather than an error.
                 string protocol = String.Empty;
                 // Protocol must not be null here, or ToLower throws; the mapping ignores case, so
                 // "SIPv4" and "sipv4" both give "SIP".
                 switch (Protocol.ToLower())
                 {
                     case "sipv4":
+                    case "sipv6":
                         protocol = "SIP";
                         break;
                     case "h323v4":

@@ -10,7 +10,7 @@ namespace FENMEBEX.Entity.SLang {
         public const string PROTOCOL_RTP = "rtp";
         public const string PROTOCOL_MultiCast = "multicast";
         private int signalId;
-        private string signalProtocol;
+        private string signalProtocol = PROTOCOL_RTSP;
         private string signalUrl;
         private SignalTransmit signalTransmit;
 
