@@ -335,9 +335,9 @@ namespace PELVEVEX
         {
             // Window geometry is always sent before the optional content part, e.g. "window 1
             // position 0 0 size 960 540".
-            var a = "window " + Index + " position " + hPos + " " + vPos + " size " + width + " " +
-                    height;
-            return Layout(layoutName, ConcatOptional(a, dotDotDot));
+            var window = "window " + Index + " position " + hPos + " " + vPos + " size " + width + " " +
+                         height;
+            return Layout(layoutName, ConcatOptional(window, dotDotDot));
         }
 
         public CommandWrapper LayoutWindowBlack(String layoutName,
@@ -446,14 +446,12 @@ namespace PELVEVEX
         {
             // Asking for the version this client was tested with lets the server reject it when
             // its API differs.
-            var requiredVer = ModuleVersion.Parse(API_VERSION);
-            return Require("blueriver_api", requiredVer);
+            return Require("blueriver_api", ModuleVersion.Parse(API_VERSION));
         }
 
         public CommandWrapper RequireMultiview()
         {
-            var requiredVer = ModuleVersion.Parse(MULTIVIEW_VERSION);
-            return Require("multiview", requiredVer);
+            return Require("multiview", ModuleVersion.Parse(MULTIVIEW_VERSION));
         }
 
         protected CommandWrapper Send(String target, String what,
@@ -638,15 +636,15 @@ namespace PELVEVEX
                                       BlueriverApi.StreamTypeEnum stream,
                                       int index, bool doFree)
         {
-            var a = "stop " +
-                    StreamTriple(target, stream, index);
+            var command = "stop " +
+                          StreamTriple(target, stream, index);
             // The "free" keyword is added only when doFree is set; infrared and RS232 stops never
             // send it.
             if (doFree)
             {
-                a += " free";
+                command += " free";
             }
-            return Wrap(a);
+            return Wrap(command);
         }
 
         public CommandWrapper StopAnalogAudio(System.String target, bool doFree)

@@ -118,12 +118,10 @@ namespace PELVEVEX
             string theLine = "";
             try
             {
-                string newData;
                 // Any read failure, including a timeout, raises BlueriverIOErrorException, and so
                 // does the end of stream, where ReadLine gives null.
-                newData = telnet_stream_r.ReadLine();
-                Console.WriteLine(newData);
-                theLine = newData;
+                theLine = telnet_stream_r.ReadLine();
+                Console.WriteLine(theLine);
             }
             catch (Exception ex)
             {
