@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace FENMEBEX.Common.Attributes;
 
@@ -11,17 +10,13 @@ public class AttachBinderDataAttribute : Attribute
 {
 	public string Name
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set;
 	}
 
 	public string Value
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set;
 	}
 
@@ -30,13 +25,10 @@ public class AttachBinderDataAttribute : Attribute
 	/// </summary>
 	public int Order
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set;
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public AttachBinderDataAttribute(string name)
 	{
 		// A null name throws NullReferenceException, since throw null throws that.
@@ -47,7 +39,6 @@ public class AttachBinderDataAttribute : Attribute
 		Name = name;
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public AttachBinderDataAttribute(string name, string value)
 	{
 		if (name == null)
@@ -64,7 +55,6 @@ public class AttachBinderDataAttribute : Attribute
 		throw null;
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public AttachBinderDataAttribute(string name, string value, int order)
 	{
 		if (name == null)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Runtime.CompilerServices;
 
 namespace FENMEBEX.Common.Attributes;
 
@@ -16,7 +15,6 @@ public static class EnumExtensions
 	/// The Name of the AttachBinderDataAttribute on this enum member, or null where it has none.
 	/// Each answer is kept under the enum's type and member name and read from there next time.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static string GetAttachBinderData(this Enum data)
 	{
 		Type type = data.GetType();
@@ -28,7 +26,6 @@ public static class EnumExtensions
 		});
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	static EnumExtensions()
 	{
 		dicBinderData = new ConcurrentDictionary<string, string>();

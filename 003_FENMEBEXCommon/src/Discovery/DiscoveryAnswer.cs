@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 
@@ -16,7 +15,6 @@ public static class DiscoveryAnswer
 	/// <summary>
 	/// Starts Answer on a background thread, once per process.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void Init()
 	{
 		if (Interlocked.Exchange(ref started, 1) == 0)
@@ -25,7 +23,6 @@ public static class DiscoveryAnswer
 		}
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static void Answer()
 	{
 		UdpClient server;

@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 
 namespace FENMEBEX.Common.Discovery;
 
@@ -7,12 +6,10 @@ public class DiscoveryClient
 {
 	private static UdpClient client;
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public DiscoveryClient()
 	{
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	static DiscoveryClient()
 	{
 		// Binds UDP port 50005 once per process; if the port is taken, type initialization fails.
