@@ -21,7 +21,7 @@ namespace FENMEBEX.Common
 		/// <summary>
 		/// The high byte: 0x1234 gives 0x12.
 		/// </summary>
-		public static byte To_b_m1(this ushort value)
+		public static byte ToHighByte(this ushort value)
 		{
 			return (byte)(value >> 8);
 		}
@@ -29,7 +29,7 @@ namespace FENMEBEX.Common
 		/// <summary>
 		/// The low byte: 0x1234 gives 0x34.
 		/// </summary>
-		public static byte To_b_m2(this ushort value)
+		public static byte ToLowByte(this ushort value)
 		{
 			return (byte)value;
 		}

@@ -55,9 +55,8 @@ namespace FENMEBEX.Common
 			// Joins the decimal character codes and parses them as one int: "AB" gives "6566",
 			// which becomes 6566 and returns "19a6". A few characters are enough to exceed int
 			// range, and then int.Parse throws.
-			string exg = string.Join(string.Empty, str.ToCharArray().Select(pChar => ((int)pChar).ToString()));
-			string nuum = decimalToHex(int.Parse(exg));
-			return nuum;
+			string decimalCodes = string.Join(string.Empty, str.ToCharArray().Select(pChar => ((int)pChar).ToString()));
+			return decimalToHex(int.Parse(decimalCodes));
 		}
 
 		/** <summary>
@@ -70,10 +69,7 @@ namespace FENMEBEX.Common
 		{
 			// The hex value is parsed, and its decimal text is then read as hex groups: "41"
 			// becomes 65, then "65", then the character 0x65.
-			int num = HexToDecimal(str);
-
-			string str2 = ConvertHexToString(num.ToString());
-			return str2;
+			return ConvertHexToString(HexToDecimal(str).ToString());
 		}
 
 		/** <summary>
@@ -86,8 +82,7 @@ namespace FENMEBEX.Common
 		{
 			// No leading zeros; negative values come out as two's complement, e.g. -1 gives
 			// "ffffffff".
-			String aotd = Convert.ToString(decimalNum, 16); // 2--转换为二进制;16--转换为十六进制
-			return aotd;
+			return Convert.ToString(decimalNum, 16); // 2--转换为二进制;16--转换为十六进制
 		}
 
 		/** <summary>
@@ -144,10 +139,8 @@ namespace FENMEBEX.Common
 		  */
 		public static string ConvertCharToHex(char c)
 		{
-			int tmp = c;
-
 			// 'A' gives "41".
-			return Convert.ToString(Convert.ToUInt32(tmp.ToString()), 16);
+			return Convert.ToString(c, 16);
 		}
 
 		/** <summary>
@@ -194,8 +187,7 @@ namespace FENMEBEX.Common
 				}
 			}
 
-			string res = (new String(lc, 1)) + (new String(hc, 1));
-			return res;
+			return new String(lc, 1) + new String(hc, 1);
 		}
  
 		/// <summary>
@@ -211,7 +203,7 @@ namespace FENMEBEX.Common
 			while (dec > 0)
 			{
 				a = dec % 16;
-				s[i] = (a < 10) ? (char)(a + 48) : (char)('A' + (char)(a - 10));
+				s[i] = (a < 10) ? (char)('0' + a) : (char)('A' + a - 10);
 				i++;
 				dec = dec / 16;
 			}

@@ -147,7 +147,7 @@ namespace FENMEBEX.Common
 				ret = (ushort)(((ret << 8) ^ (H << 12) ^ (H << 5) ^ H) & 0xFFFF);
 				pos++;
 			}
-			return new byte[] { ret.To_b_m1(), ret.To_b_m2() };
+			return new byte[] { ret.ToHighByte(), ret.ToLowByte() };
 		}
 	}
 }

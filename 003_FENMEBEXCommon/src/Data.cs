@@ -276,11 +276,7 @@ namespace FENMEBEX.Common
 
 		public string ToString(System.Text.Encoding encoding)
 		{
-			string result;
-
-			result = encoding.GetString(buffer);
-
-			return result;
+			return encoding.GetString(buffer);
 		}
 
 		/// <summary>
@@ -291,11 +287,9 @@ namespace FENMEBEX.Common
 		{
 			StringBuilder sb = new StringBuilder();
 
-			byte b;
 			for (int i = 0; i < Length; i++)
 			{
-				b = this[i];
-				sb.AppendFormat("{0:X2} ", b);
+				sb.AppendFormat("{0:X2} ", this[i]);
 			}
 			return sb.ToString();
 		}

@@ -70,8 +70,8 @@ namespace FENMEBEX.Common
                     // The whole file is held in memory before it is written to the archive.
                     byte[] buffer = new byte[fs.Length];
                     fs.Read(buffer, 0, buffer.Length);
-                    string tempfile = filename.Substring(staticFile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                    ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(tempfile);
+                    string entryName = filename.Substring(staticFile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                    ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(entryName);
 
                     entry.DateTime = DateTime.Now;
                     entry.Size = fs.Length;

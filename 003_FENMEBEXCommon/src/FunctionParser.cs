@@ -46,8 +46,8 @@ namespace FENMEBEX.Common
                 {
                     try
                     {
-                        string[] origine;
-                        string[] wakaparams;
+                        string[] originalParams;
+                        string[] parameters;
                         string first = "${";
                         string end = "}";
                      
@@ -64,27 +64,26 @@ namespace FENMEBEX.Common
                             var bodyEndIndex = orginString.IndexOf(first + "/" + funct.Name + end);
 
                             var body = orginString.Substring(bodyStartIndex, bodyEndIndex - bodyStartIndex);
-                            string newFunc = func + each(body, funct.Name) + first + "/" + funct.Name + end;
-                            func = newFunc;
+                            func = func + each(body, funct.Name) + first + "/" + funct.Name + end;
 
                             // Arguments are the text between the first "(" and the first ")",
                             // split at commas with no trimming: "${Add(1,2)}" gives {"1","2"}.
-                            origine = func.Substring(func.IndexOf("(") + 1, func.IndexOf(")") - func.IndexOf("(") - 1).Split((char)0x2C);
+                            originalParams = func.Substring(func.IndexOf("(") + 1, func.IndexOf(")") - func.IndexOf("(") - 1).Split(',');
 
                             // When DynamicParams refuses, the whole text is returned unchanged.
-                            if (!funct.DynamicParams(orginString, origine, out wakaparams))
+                            if (!funct.DynamicParams(orginString, originalParams, out parameters))
                                 return orginString;
 
-                            funcValue = funct.Execute(wakaparams);
+                            funcValue = funct.Execute(parameters);
                         }
                         else
                         {
-                            origine = func.Substring(func.IndexOf("(") + 1, func.IndexOf(")") - func.IndexOf("(") - 1).Split((char)0x2C);
+                            originalParams = func.Substring(func.IndexOf("(") + 1, func.IndexOf(")") - func.IndexOf("(") - 1).Split(',');
 
-                            if (!item.DynamicParams(orginString, origine, out wakaparams))
+                            if (!item.DynamicParams(orginString, originalParams, out parameters))
                                 return orginString;
 
-                            funcValue = item.Execute(wakaparams);
+                            funcValue = item.Execute(parameters);
                         }
                     }
                     catch (Exception)
