@@ -900,10 +900,6 @@ namespace PELVEVEX
                 {
                     CallApi();
                 }
-                catch (BlueriverException ex)
-                {
-                    MessageBox.Show(ex.Message);
-                }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
